@@ -1,0 +1,222 @@
+using UnityEngine;
+using System.Collections.Generic;
+using System.IO;
+
+public class test1 : MonoBehaviour {
+	private int numberOfButtons = 4;
+	
+	Texture arrow;
+	float btnWidth1 = 0.2f;
+	float btnHeight1 =0.1f;
+	
+	public int maxNumOfImages;
+	
+	bool[] buttonActive; 
+		
+	Texture [] btnTexture;
+	
+	Texture btnTexture1; 
+	AudioClip audio1;
+	
+	Texture btnTexture2;
+	AudioClip audio2;
+	
+	Texture btnTexture3; 
+	AudioClip audio3;
+	
+	Texture btnTexture4;
+	AudioClip audio4;
+	
+	Texture btnTexture5;
+	AudioClip audio5;
+	
+	Texture btnTexture6;
+	AudioClip audio6;
+	
+	Texture btnTexture7;
+	AudioClip audio7;
+	
+	Texture btnTexture8;
+	AudioClip audio8;
+	
+	int [] arrayInt;
+	
+	private List<Question> ImagesAudio = new List<Question>();
+	private bool[] used; 
+	private bool[] active; 
+	
+	
+	
+	
+	private string [] imageNameCreator; 
+	private string [] audioNameCreator;
+	
+	float screenWidth;
+	float screenHeight;
+	float btnWidth;
+	float btnHeight;
+	float btnDistanceLeft;
+	float btnDistanceRight;
+	float btnDistanceTop;
+	
+	public class Question
+	{
+		public Question(Texture texture, AudioClip audioClip, int id)
+		{
+			mytexture = texture;
+			myaudioClip = audioClip;
+			myid = id ;
+			active = false; 
+			used = false;
+		}
+		public Question(Texture texture, AudioClip audioClip, int id, string imageCreator, string imageInternetSource, string audioCreator, string audioInternetSource)
+		{
+			mytexture = texture;
+			myaudioClip = audioClip;
+			myid = id ;
+			active = false; 
+			used = false;
+			myaudioCreator = audioCreator;
+			myaudioInternetSource = audioInternetSource;
+			myimageCreator = imageCreator;
+			myimageInternetSource = imageInternetSource;
+		}
+		public Question(Texture texture, AudioClip audioClip, int id, string imageCreator, string audioCreator)
+		{
+			mytexture = texture;
+			myaudioClip = audioClip;
+			myid = id ;
+			active = false; 
+			used = false;
+			myaudioCreator = audioCreator;
+			myimageCreator = imageCreator;
+		}
+		
+		
+		public Texture mytexture { get; set; }
+		public AudioClip myaudioClip { get; set; }
+		public bool active { get; set; }
+		public bool used { get; set; }
+		public int myid {get; set; }
+		
+		//info
+		public string myaudioCreator { get; set; }
+		public string myaudioInternetSource { get; set;}
+		
+		public string myimageCreator {get; set; }
+		public string myimageInternetSource {get; set;}
+		
+	}
+		
+	// Use this for initialization
+	void Start () {
+		
+		for (int i =1; i<maxNumOfImages+1; i++){
+			
+			if((File.Exists("Assets/Resources/pictures/image"+i+".png")) && (File.Exists("Assets/Resources/sounds/sound"+i+".ogg"))){
+				Texture texture1 = Resources.Load("pictures/image"+i) as Texture;
+				AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
+
+				
+				Question question1 = new Question(texture1, audioClip1, i);
+				ImagesAudio.Add(question1);
+			}
+		}
+		
+		buttonActive = new bool [ImagesAudio.Count];
+		for(int i=0; i<ImagesAudio.Count; i++){
+			buttonActive[i] = false; 
+		}
+		used = new bool [ImagesAudio.Count];
+		active = new bool [ImagesAudio.Count];
+		
+		NextImages(); 
+	}
+	
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	
+	void OnGUI () {
+		GUIStyle style = new GUIStyle(GUI.skin.button);
+		style.fontSize = 24;
+		int buttonIsActive = 0; 
+		GUIStyle style2 = new GUIStyle(GUI.skin.label);
+		style2.fontSize = 10;
+		style2.normal.textColor = Color.black;
+		
+		if(GUI.Button(new Rect(Screen.width/2 - Screen.width*btnWidth1/2, Screen.height - Screen.height*btnHeight1 - Screen.height*0.1f , Screen.width*btnWidth1, Screen.height*btnHeight1), arrow)) {
+			NextImages(); 
+		}
+		if(GUI.Button(new Rect(Screen.width - btnDistanceRight - Screen.width*btnWidth1, Screen.height - Screen.height*btnHeight1 - Screen.height*0.1f , Screen.width*btnWidth1, Screen.height*btnHeight1), "Menu", style)) {
+			Application.LoadLevel(0);
+		}
+		
+		foreach (Question imageaudio in ImagesAudio){
+			if(imageaudio.active && !imageaudio.used)
+			{
+				float corner = btnWidth*buttonIsActive + btnDistanceLeft*buttonIsActive + btnDistanceLeft;
+				string myinfo = (imageaudio.myimageCreator + "\n" + imageaudio.myaudioCreator); 
+			
+				if(GUI.Button(new Rect(corner, btnDistanceTop, Screen.width*0.2f, Screen.width*0.2f), imageaudio.mytexture)) {
+					audio.Stop();
+					audio.clip=imageaudio.myaudioClip; 
+					audio.Play(); 
+				}
+				GUI.Button(new Rect(corner, btnDistanceTop + btnHeight, Screen.width*0.2f, Screen.height*0.1f), myinfo);
+				
+				buttonIsActive++; 
+			}
+			if(buttonIsActive >= 4)
+			break; 
+		}
+	}
+	
+	void NextImages () {
+		
+		audio.Stop();
+		foreach (Question imageaudio in ImagesAudio){
+			if(imageaudio.active && !imageaudio.used)
+			{
+				imageaudio.used = true;
+			}
+		}
+	
+		int trueActive = 0; 
+		
+		foreach (Question imageaudio in ImagesAudio)
+		{
+			if(!imageaudio.active && !imageaudio.used){
+				imageaudio.active = true; 
+				
+				trueActive++; 
+				if(trueActive >= numberOfButtons)
+				break;
+			}
+		}
+		
+			
+		if(trueActive==0)
+		{
+
+			foreach(Question imageaudio in ImagesAudio){
+				imageaudio.active = false;
+				imageaudio.used = false;
+		
+			}
+			foreach(Question imageaudio in ImagesAudio){
+				if(!imageaudio.active && !imageaudio.used){
+					imageaudio.active = true;
+					trueActive++; 
+					if(trueActive >= numberOfButtons)
+					break;
+				}
+			}
+			
+		}
+	}
+
+}
