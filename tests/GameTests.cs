@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // the player and the engine stand-in keep one game at a time
@@ -35,6 +37,27 @@ public class GameTests {
 	string Menu() {
 		Launch();
 		return Type("");
+	}
+
+	// every picture, label and button stands inside the 1024x768 screen, and none on another
+	static void LaidOut(string screen) {
+		int[][] boxes = Regex.Matches(screen, @"at (-?\d+),(-?\d+) size (\d+)x(\d+)").Select(m => m.Groups.Values.Skip(1).Select(g => int.Parse(g.Value)).ToArray()).ToArray();
+		foreach (int[] a in boxes) {
+			Assert.True(a[0] >= 0 && a[1] >= 0 && a[0] + a[2] <= 1024 && a[1] + a[3] <= 768, screen);
+			foreach (int[] b in boxes)
+				Assert.True(a == b || a[0] + a[2] <= b[0] || b[0] + b[2] <= a[0] || a[1] + a[3] <= b[1] || b[1] + b[3] <= a[1], screen);
+		}
+	}
+
+	// the game runs on a copy of its resources without the given file
+	static void Without(string missing) {
+		string root = Directory.CreateTempSubdirectory().FullName;
+		foreach (string file in Directory.GetFiles("Assets/Resources", "*", SearchOption.AllDirectories)) {
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(root, file)));
+			if (file != "Assets/Resources/" + missing)
+				File.Copy(file, Path.Combine(root, file));
+		}
+		Directory.SetCurrentDirectory(root);
 	}
 
 	[Fact]
@@ -86,5 +109,36 @@ public class GameTests {
 		Assert.Contains("[2] Click", Launch("ExampleClass"));
 		Assert.Equal("log: Clicked the button with an image\n", Type("1").Split("==")[0]);
 		Assert.Equal("log: Clicked the button with text\n", Type("Click").Split("==")[0]);
+	}
+
+	[Fact]
+	public void LearnShowsFourAnimalsWithTheirCreditsAndPlaysTheirSounds() {
+		Menu();
+		string learn = Type("Learn!");
+		for (int i = 1; i <= 4; i++)
+			Assert.Contains("[" + i + "] image" + i, learn);
+		Assert.Contains("label Picture: blank placeholder (ant) / Sound: silent placeholder (ant)", learn);
+		LaidOut(learn);
+		Assert.StartsWith("played: sound3\n", Type("image3"));
+		Assert.StartsWith("== lunch ==", Type("Menu"));
+	}
+
+	[Fact]
+	public void LearnArrowShowsTheNextFourThenTheFirstFourAgain() {
+		Menu();
+		Type("Learn!");
+		string next = Type("arrow");
+		Assert.Contains("[1] image5", next);
+		Assert.Contains("[4] image8", next);
+		Assert.Contains("[1] image1", Type("arrow"));
+	}
+
+	[Fact]
+	public void LearnLeavesOutAnAnimalWithoutSoundAndKeepsTheCreditsWithTheirPictures() {
+		Without("sounds/sound2.ogg");
+		Menu();
+		string learn = Type("Learn!");
+		Assert.DoesNotContain("image2", learn);
+		Assert.Matches(@"\[2\] image3 .*\nlabel Picture: blank placeholder \(bear\)", learn);
 	}
 }

@@ -126,6 +126,46 @@ public class test : MonoBehaviour {
 		
 	}
 	
+	// Use this for initialization
+	void Start () {
+		
+		/* the credits alternate: picture creator, then sound creator, one pair per animal */
+		string [] lines = courtesy.text.Split('\n');
+		imageNameCreator = new string [lines.Length/2];
+		audioNameCreator = new string [lines.Length/2];
+		for (int i =0; i<imageNameCreator.Length*2; i++){
+			if(IsEven(i))
+				imageNameCreator[i/2] = lines[i];
+			if(IsOdd(i))
+				audioNameCreator[i/2] = lines[i];
+		}
+		
+		for (int i =1; i<maxNumOfImages+1; i++){
+			
+			if((File.Exists("Assets/Resources/pictures/image"+i+".png")) && (File.Exists("Assets/Resources/sounds/sound"+i+".ogg"))){
+				Texture texture1 = Resources.Load("pictures/image"+i) as Texture;
+				AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
+
+				
+				Question question1 = new Question(texture1, audioClip1, i, imageNameCreator[i-1], audioNameCreator[i-1]);
+				ImagesAudio.Add(question1);
+			}
+		}
+		
+		arrow = Resources.Load("arrow") as Texture;
+		
+		/* four buttons side by side, the credits under them, above the arrow and Menu */
+		screenWidth = Screen.width;
+		screenHeight = Screen.height;
+		btnWidth = screenWidth*0.2f;
+		btnHeight = screenWidth*0.2f;
+		btnDistanceLeft = (screenWidth - numberOfButtons*btnWidth)/(numberOfButtons+1);
+		btnDistanceRight = btnDistanceLeft;
+		btnDistanceTop = screenHeight*0.05f;
+		
+		NextImages(); 
+	}
+	
 	// Update is called once per frame
 	
 	void Update () {
