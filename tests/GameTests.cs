@@ -49,6 +49,11 @@ public class GameTests {
 		}
 	}
 
+	// the number of the quiz's question: the animal whose sound was played last
+	static string Asked(string shown) {
+		return Regex.Matches(shown, @"played: sound(\d)").Last().Groups[1].Value;
+	}
+
 	// the game runs on a copy of its resources without the given file
 	static void Without(string missing) {
 		string root = Directory.CreateTempSubdirectory().FullName;
@@ -72,7 +77,7 @@ public class GameTests {
 
 	[Fact]
 	public void MenuButtonsClickAndOpenTheirScenes() {
-		string[,] buttons = { { "Learn!", "test" }, { "All the Animals", "attributions" }, { "About", "aboutScript" } };
+		string[,] buttons = { { "Learn!", "test" }, { "Play!", "Quiz" }, { "All the Animals", "attributions" }, { "About", "aboutScript" } };
 		for (int i = 0; i < buttons.GetLength(0); i++) {
 			Menu();
 			string shown = Type(buttons[i, 0]);
@@ -91,7 +96,9 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void PlayAgainScreenGoesToTheMenu() {
+	public void PlayAgainScreenOpensTheQuizOrTheMenu() {
+		Launch("playQuizAgainScript");
+		Assert.Contains("== Quiz ==", Type("Play Again!"));
 		Launch("playQuizAgainScript");
 		Assert.StartsWith("== lunch ==", Type("Menu"));
 	}
@@ -140,5 +147,47 @@ public class GameTests {
 		string learn = Type("Learn!");
 		Assert.DoesNotContain("image2", learn);
 		Assert.Matches(@"\[2\] image3 .*\nlabel Picture: blank placeholder \(bear\)", learn);
+	}
+
+	[Fact]
+	public void QuizRightPickShowsTheHappyFaceThenAsksAnotherAnimal() {
+		Menu();
+		string quiz = Type("Play!");
+		LaidOut(quiz);
+		string asked = Asked(quiz);
+		Assert.Equal("played: sound" + asked + "\n", Type("speaker").Split("==")[0]);
+		string happy = Type("image" + asked);
+		Assert.StartsWith("played: correct\n", happy);
+		Assert.Contains("picture happyFace", happy);
+		Assert.Contains("animator speed: 0.5", happy);
+		LaidOut(happy);
+		string next = Type("");
+		Assert.Matches(@"^played: sound\d\n== Quiz ==", next);
+		Assert.DoesNotContain("image" + asked, next);
+		Assert.StartsWith("== lunch ==", Type("Menu"));
+	}
+
+	[Fact]
+	public void QuizWrongPickShowsTheSadFaceAndTheSameQuestionStands() {
+		Menu();
+		string asked = Asked(Type("Play!"));
+		string sad = Type(asked == "1" ? "image2" : "image1");
+		Assert.StartsWith("played: error\n", sad);
+		Assert.Contains("picture sadFace", sad);
+		LaidOut(sad);
+		Assert.DoesNotContain("sadFace", Type(""));
+		Assert.StartsWith("played: correct\n", Type("image" + asked));
+	}
+
+	[Fact]
+	public void QuizOpensPlayAgainOnceFewerThanFourAnimalsAreLeft() {
+		Menu();
+		string shown = Type("Play!");
+		for (int round = 1; round <= 5; round++) {
+			Assert.Contains("== Quiz ==", shown);
+			Type("image" + Asked(shown));
+			shown = Type("");
+		}
+		Assert.Contains("== playQuizAgainScript ==", shown);
 	}
 }

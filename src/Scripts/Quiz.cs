@@ -168,7 +168,7 @@ public class Quiz : MonoBehaviour {
 				}
 			}
 			/* in case that there are too few questions left, reload the game*/
-			if (count < numberOfButtons) {
+			if (count - 1 < numberOfButtons) {
 				Application.LoadLevel(3);
 			}
 		}
@@ -184,6 +184,50 @@ public class Quiz : MonoBehaviour {
 	 */
 		public static bool IsEven(int value) {
 			return value % 2 == 0;
+		}
+		
+		/**
+	 * Method called when the game starts: loads the animals, the faces and the sounds, and asks the first question
+	 */
+		void Start () {
+			/* the credits alternate: picture creator, then sound creator, one pair per animal */
+			string [] lines = courtesy.text.Split('\n');
+			imageNameCreator = new string [lines.Length/2];
+			audioNameCreator = new string [lines.Length/2];
+			for (int i = 0; i<imageNameCreator.Length*2; i++) {
+				if (IsEven(i))
+					imageNameCreator[i/2] = lines[i];
+				if (IsOdd(i))
+					audioNameCreator[i/2] = lines[i];
+			}
+
+			for (int i = 1; i<maxNumOfImages+1; i++) {
+				if ((System.IO.File.Exists("Assets/Resources/pictures/image"+i+".png")) && (System.IO.File.Exists("Assets/Resources/sounds/sound"+i+".ogg"))) {
+					Texture texture1 = Resources.Load("pictures/image"+i) as Texture;
+					AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
+
+					Question question1 = new Question(texture1, audioClip1, i, imageNameCreator[i-1], audioNameCreator[i-1]);
+					ImagesAudio.Add(question1);
+				}
+			}
+
+			animator = GetComponent<Animator>();
+			happyFace = Resources.Load("happyFace") as Texture;
+			sadFace = Resources.Load("sadFace") as Texture;
+			speaker = Resources.Load("speaker") as Texture;
+			correctSound = Resources.Load("audio/correct") as AudioClip;
+			errorSound = Resources.Load("audio/error") as AudioClip;
+
+			/* four buttons side by side, room above them for the sad face, the credits under them */
+			screenWidth = Screen.width;
+			screenHeight = Screen.height;
+			btnWidth = screenWidth*0.2f;
+			btnHeight = screenWidth*0.2f;
+			btnDistanceLeft = (screenWidth - numberOfButtons*btnWidth)/(numberOfButtons+1);
+			btnDistanceRight = btnDistanceLeft;
+			btnDistanceTop = screenWidth*0.12f;
+
+			getNextQuestion();
 		}
 		
 		/**
@@ -221,6 +265,9 @@ public class Quiz : MonoBehaviour {
 
 			if (showSadFace) {
 				GUI.DrawTexture (position, sadFace, ScaleMode.ScaleToFit, true, 0);
+			}
+			if (showHappyFace) {
+				showSadHappyFace(happyFace, position);
 			}
 
 			/* update the question audio, only if not played yet */
