@@ -190,4 +190,25 @@ public class GameTests {
 		}
 		Assert.Contains("== playQuizAgainScript ==", shown);
 	}
+
+	[Fact]
+	public void AllTheAnimalsShowsEveryPictureInRowsAndPlaysTheirSounds() {
+		Menu();
+		string all = Type("All the Animals");
+		string pictures = string.Join("\n", all.Split('\n').Where(line => line.Contains("] image")));
+		for (int i = 1; i <= 8; i++)
+			Assert.Contains("] image" + i + " ", pictures);
+		LaidOut(pictures);
+		Assert.StartsWith("played: sound7\n", Type("image7"));
+		Assert.StartsWith("== lunch ==", Type("Menu"));
+	}
+
+	[Fact]
+	public void AllTheAnimalsLeavesOutAnAnimalWithoutPicture() {
+		Without("pictures/image2.png");
+		Menu();
+		string all = Type("All the Animals");
+		Assert.DoesNotContain("image2", all);
+		Assert.Contains("[3] image3", all);
+	}
 }

@@ -64,6 +64,30 @@ public class attributions : MonoBehaviour {
 		public float vSbarValue;
 		List<Question> ImagesAudio = new List<Question>();
 		
+		/* loads every animal with its creators and internet sources, four lines an animal in the asset */
+		void Start()
+		{
+			string [] lines = asset.text.Split('\n');
+			for (int i = 1; i < numberOfPictures+1; i++) {
+				if ((File.Exists("Assets/Resources/pictures/image"+i+".png")) && (File.Exists("Assets/Resources/sounds/sound"+i+".ogg"))) {
+					Texture texture1 = Resources.Load("pictures/image"+i) as Texture;
+					AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
+					
+					Question question1 = new Question(texture1, audioClip1, i, lines[4*i-4], lines[4*i-3], lines[4*i-2], lines[4*i-1]);
+					ImagesAudio.Add(question1);
+				}
+			}
+			
+			/* OnGUI wraps after btnPerLine+2 buttons: two rows of four, above the Menu button */
+			screenWidth = Screen.width;
+			screenHeight = Screen.height;
+			btnPerLine = 2;
+			btnWidth = screenWidth*0.2f;
+			btnDistanceLeft = (screenWidth - (btnPerLine+2)*btnWidth)/(btnPerLine+3);
+			btnDistanceRight = btnDistanceLeft;
+			btnDistanceTop = screenHeight*0.05f;
+		}
+		
 		void Update()
 		{
 		}
