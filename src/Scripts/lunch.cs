@@ -37,7 +37,7 @@ public class lunch : MonoBehaviour {
 			audio.Stop();
 			audio.clip = click;
 			audio.Play();
-			if (!audio.isPlaying) {
+			if (audio.isPlaying) {
 				Application.LoadLevel(1);
 			}
 		}	
@@ -46,7 +46,7 @@ public class lunch : MonoBehaviour {
 			audio.Stop();
 			audio.clip = click;
 			audio.Play();
-			if (!audio.isPlaying) {
+			if (audio.isPlaying) {
 				Application.LoadLevel(2);
 			}
 		}
@@ -55,7 +55,7 @@ public class lunch : MonoBehaviour {
 			audio.Stop();
 			audio.clip = click;
 			audio.Play();
-			if (!audio.isPlaying) {
+			if (audio.isPlaying) {
 				Application.LoadLevel(5);
 			}
 		}
@@ -64,7 +64,7 @@ public class lunch : MonoBehaviour {
 			audio.Stop();
 			audio.clip = click;
 			audio.Play();
-			if (!audio.isPlaying) {
+			if (audio.isPlaying) {
 				Application.Quit();
 			}
 		}
@@ -73,7 +73,7 @@ public class lunch : MonoBehaviour {
 			audio.Stop();
 			audio.clip = click;
 			audio.Play();
-			if (!audio.isPlaying) {
+			if (audio.isPlaying) {
 				Application.LoadLevel(6);
 			}
 		}

@@ -60,16 +60,17 @@ namespace UnityEngine {
 	public class AudioSource : Component {
 		public AudioClip clip;
 
-		// nothing stays playing: there is no sound device here
-		public bool isPlaying {
-			get { return false; }
-		}
+		// a played clip plays until Stop(): there is no sound device to end it
+		public bool isPlaying { get; private set; }
 
 		public void Play() {
+			isPlaying = clip != null;
 			Console.WriteLine("played: " + (clip == null ? "" : clip.name));
 		}
 
-		public void Stop() {}
+		public void Stop() {
+			isPlaying = false;
+		}
 	}
 
 	public class Animator : Component {
