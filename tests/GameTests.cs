@@ -8,12 +8,19 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Plays the game as a user does in the player: typed clicks in, printed screens out.
-public class GameTests {
+public class GameTests : IDisposable {
 	readonly StringWriter output = new StringWriter();
+	string hidden;
 
+	// as a built player, started from a folder that holds no project
 	public GameTests() {
-		Directory.SetCurrentDirectory(Path.Combine(AppContext.BaseDirectory, "../../../../src"));
+		Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory().FullName);
 		Console.SetOut(output);
+	}
+
+	public void Dispose() {
+		if (hidden != null)
+			File.Move(hidden + ".hidden", hidden);
 	}
 
 	// what the player printed since the last call: played sounds and logs, then the screen
@@ -54,15 +61,10 @@ public class GameTests {
 		return Regex.Matches(shown, @"played: sound(\d)").Last().Groups[1].Value;
 	}
 
-	// the game runs on a copy of its resources without the given file
-	static void Without(string missing) {
-		string root = Directory.CreateTempSubdirectory().FullName;
-		foreach (string file in Directory.GetFiles("Assets/Resources", "*", SearchOption.AllDirectories)) {
-			Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(root, file)));
-			if (file != "Assets/Resources/" + missing)
-				File.Copy(file, Path.Combine(root, file));
-		}
-		Directory.SetCurrentDirectory(root);
+	// the build's resources lack the given file until the test ends
+	void Without(string missing) {
+		hidden = Path.Combine(AppContext.BaseDirectory, "Resources", missing);
+		File.Move(hidden, hidden + ".hidden");
 	}
 
 	[Fact]

@@ -88,7 +88,7 @@ public class test2 : MonoBehaviour {
 	void Start () {
 		for (int i =1; i<maxNumOfImages+1; i++){
 			
-			if((File.Exists("Assets/Resources/pictures/image"+i+".png")) && (File.Exists("Assets/Resources/sounds/sound"+i+".ogg"))){
+			if((Resources.Load("pictures/image"+i) != null) && (Resources.Load("sounds/sound"+i) != null)){
 				Texture texture1 = Resources.Load("pictures/image"+i) as Texture;
 				AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
 

@@ -1,7 +1,7 @@
 // A stand-in for the Unity player, not Unity itself: it opens the game's scenes, runs their
 // frames, prints each screen's GUI as text and takes typed clicks: a button's number or text
 // clicks it, an empty line lets time pass to the next coroutine's wake-up, Quit or the end
-// of input ends the game. Run it with src/ (the Unity project root) as working directory.
+// of input ends the game. As a built player, it runs from any folder.
 using System;
 using System.IO;
 using System.Reflection;

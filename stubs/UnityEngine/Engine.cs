@@ -123,9 +123,9 @@ namespace UnityEngine {
 	}
 
 	public static class Resources {
-		// Assets/Resources/<path>.png, .ogg or .txt under the working directory (the project root)
+		// Resources/<path>.png, .ogg or .txt in the build: the project's Assets/Resources, packed with the game
 		public static Object Load(string path) {
-			string file = "Assets/Resources/" + path;
+			string file = Path.Combine(AppContext.BaseDirectory, "Resources", path);
 			string name = Path.GetFileName(path);
 			if (File.Exists(file + ".png"))
 				return new Texture { name = name };
