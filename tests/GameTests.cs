@@ -201,6 +201,7 @@ public class GameTests : IDisposable {
 		for (int i = 1; i <= 8; i++)
 			Assert.Contains("] image" + i + " ", pictures);
 		LaidOut(pictures);
+		Assert.Single(Regex.Matches(all, @"\] Menu "));
 		Assert.StartsWith("played: sound7\n", Type("image7"));
 		Assert.StartsWith("== lunch ==", Type("Menu"));
 	}
@@ -211,6 +212,6 @@ public class GameTests : IDisposable {
 		Menu();
 		string all = Type("All the Animals");
 		Assert.DoesNotContain("image2", all);
-		Assert.Contains("[3] image3", all);
+		Assert.Contains("[2] image3", all);
 	}
 }

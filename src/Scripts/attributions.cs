@@ -109,10 +109,10 @@ public class attributions : MonoBehaviour {
 					y += btnWidth + screenHeight*0.01f;
 					columns = 0;
 				}
-				if (GUI.Button(new Rect(Screen.width - btnDistanceRight - Screen.width*btnWidth1, Screen.height - Screen.height*btnHeight1 - Screen.height*0.1f, Screen.width*btnWidth1 , Screen.height*btnHeight1), "Menu", customButton)) {
-					Application.LoadLevel(0);
-				}
-					
 			}
+			if (GUI.Button(new Rect(Screen.width - btnDistanceRight - Screen.width*btnWidth1, Screen.height - Screen.height*btnHeight1 - Screen.height*0.1f, Screen.width*btnWidth1 , Screen.height*btnHeight1), "Menu", customButton)) {
+				Application.LoadLevel(0);
+			}
+				
 		}
 	}
