@@ -134,7 +134,7 @@ public class Quiz1 : MonoBehaviour {
 			}
 		}
 		/* in case that there are too few questions left, reload the game*/
-		if (count < numberOfButtons) {
+		if (count - 1 < numberOfButtons) {
 			Application.LoadLevel(3);
 		}
 	}
