@@ -130,6 +130,15 @@ public class test1 : MonoBehaviour {
 		used = new bool [ImagesAudio.Count];
 		active = new bool [ImagesAudio.Count];
 		
+		/* four buttons side by side, the credits under them, above the arrow and Menu */
+		screenWidth = Screen.width;
+		screenHeight = Screen.height;
+		btnWidth = screenWidth*0.2f;
+		btnHeight = screenWidth*0.2f;
+		btnDistanceLeft = (screenWidth - numberOfButtons*btnWidth)/(numberOfButtons+1);
+		btnDistanceRight = btnDistanceLeft;
+		btnDistanceTop = screenHeight*0.05f;
+		
 		NextImages(); 
 	}
 	
