@@ -20,7 +20,7 @@ public class playQuizAgainScript : MonoBehaviour {
 		GUIStyle style = new GUIStyle(GUI.skin.button);
 		style.fontSize = 24;
 		
-		GUI.DrawTexture(new Rect (Screen.width/2 - Screen.width*btnWidth*(1.4f)/(0.8f+1f), 0, Screen.width*btnWidth*1.4f, Screen.height/2), startSplash);
+		GUI.DrawTexture(new Rect (Screen.width/2 - Screen.width*btnWidth*1.4f/1.8f, 0, Screen.width*btnWidth*1.4f, Screen.height/2), startSplash);
 		
 		if (GUI.Button( new Rect (Screen.width/2 - Screen.width*btnWidth/1.7f, Screen.height/2, Screen.width*btnWidth, Screen.height*btnHeight), "Play Again!", style)) {
 			Application.LoadLevel(2);

@@ -23,7 +23,7 @@ public class splashScreenScript : MonoBehaviour {
 
 		GUI.DrawTexture(new Rect(0,0, Screen.width, Screen.height), splash, ScaleMode.ScaleToFit);
 		
-		if (GUI.Button( new Rect (Screen.width/2 - Screen.width*btnWidth/(0.8f+0.9f), Screen.height/2 + Screen.height*btnHeight + Screen.height*0.01f, Screen.width*btnWidth, Screen.height*btnHeight), "Play!")) {
+		if (GUI.Button( new Rect (Screen.width/2 - Screen.width*btnWidth/1.7f, Screen.height/2 + Screen.height*btnHeight + Screen.height*0.01f, Screen.width*btnWidth, Screen.height*btnHeight), "Play!")) {
 			Application.LoadLevel(1);
 		}
 	}
