@@ -229,7 +229,7 @@ public class test : MonoBehaviour {
 		foreach (Question imageaudio in ImagesAudio){
 			if(imageaudio.active && !imageaudio.used)
 			{
-				if(buttonIsActive<4)
+				if(buttonIsActive<numberOfButtons)
 				{
 					if(GUI.Button(new Rect(btnWidth*buttonIsActive + btnDistanceLeft*buttonIsActive + btnDistanceLeft, btnDistanceTop, Screen.width*0.2f, Screen.width*0.2f), imageaudio.mytexture)) {
 						audio.Stop();

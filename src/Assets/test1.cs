@@ -179,7 +179,7 @@ public class test1 : MonoBehaviour {
 				
 				buttonIsActive++; 
 			}
-			if(buttonIsActive >= 4)
+			if(buttonIsActive >= numberOfButtons)
 			break; 
 		}
 	}

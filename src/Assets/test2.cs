@@ -131,7 +131,7 @@ public class test2 : MonoBehaviour {
 		foreach (Question imageaudio in ImagesAudio){
 			if(imageaudio.active && !imageaudio.used)
 			{
-				if(buttonIsActive<4)
+				if(buttonIsActive<numberOfButtons)
 				{
 					float corner = btnWidth*buttonIsActive + btnDistanceLeft*buttonIsActive + btnDistanceLeft;
 			
