@@ -224,23 +224,23 @@ public class test : MonoBehaviour {
 		
 		
 		style.fontSize = 24;
-		int buttonIsActive = 0; 
+		int columns = 0; 
 		
 		foreach (Question imageaudio in ImagesAudio){
 			if(imageaudio.active && !imageaudio.used)
 			{
-				if(buttonIsActive<numberOfButtons)
+				if(columns<numberOfButtons)
 				{
-					if(GUI.Button(new Rect(btnWidth*buttonIsActive + btnDistanceLeft*buttonIsActive + btnDistanceLeft, btnDistanceTop, Screen.width*0.2f, Screen.width*0.2f), imageaudio.mytexture)) {
+					if(GUI.Button(new Rect(btnWidth*columns + btnDistanceLeft*columns + btnDistanceLeft, btnDistanceTop, Screen.width*0.2f, Screen.width*0.2f), imageaudio.mytexture)) {
 						audio.Stop();
 						audio.clip=imageaudio.myaudioClip; 
 						audio.Play(); 
 					}
 					string myinfo = (imageaudio.myimageCreator + "\n" + imageaudio.myaudioCreator); 
 			
-					GUI.Label(new Rect(btnWidth*buttonIsActive + btnDistanceLeft*buttonIsActive + btnDistanceLeft, btnDistanceTop + btnHeight, Screen.width*0.2f, Screen.height*0.1f), myinfo, style2);
+					GUI.Label(new Rect(btnWidth*columns + btnDistanceLeft*columns + btnDistanceLeft, btnDistanceTop + btnHeight, Screen.width*0.2f, Screen.height*0.1f), myinfo, style2);
 				}
-				buttonIsActive++; 
+				columns++; 
 			}
 		}
 		

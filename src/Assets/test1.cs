@@ -152,7 +152,7 @@ public class test1 : MonoBehaviour {
 	void OnGUI () {
 		GUIStyle style = new GUIStyle(GUI.skin.button);
 		style.fontSize = 24;
-		int buttonIsActive = 0; 
+		int columns = 0; 
 		GUIStyle style2 = new GUIStyle(GUI.skin.label);
 		style2.fontSize = 10;
 		style2.normal.textColor = Color.black;
@@ -167,7 +167,7 @@ public class test1 : MonoBehaviour {
 		foreach (Question imageaudio in ImagesAudio){
 			if(imageaudio.active && !imageaudio.used)
 			{
-				float corner = btnWidth*buttonIsActive + btnDistanceLeft*buttonIsActive + btnDistanceLeft;
+				float corner = btnWidth*columns + btnDistanceLeft*columns + btnDistanceLeft;
 				string myinfo = (imageaudio.myimageCreator + "\n" + imageaudio.myaudioCreator); 
 			
 				if(GUI.Button(new Rect(corner, btnDistanceTop, Screen.width*0.2f, Screen.width*0.2f), imageaudio.mytexture)) {
@@ -177,9 +177,9 @@ public class test1 : MonoBehaviour {
 				}
 				GUI.Button(new Rect(corner, btnDistanceTop + btnHeight, Screen.width*0.2f, Screen.height*0.1f), myinfo);
 				
-				buttonIsActive++; 
+				columns++; 
 			}
-			if(buttonIsActive >= numberOfButtons)
+			if(columns >= numberOfButtons)
 			break; 
 		}
 	}

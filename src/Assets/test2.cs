@@ -126,23 +126,23 @@ public class test2 : MonoBehaviour {
 	void OnGUI () {
 		GUIStyle style = new GUIStyle(GUI.skin.button);
 		style.fontSize = 24;
-		int buttonIsActive = 0; 
+		int columns = 0; 
 		
 		foreach (Question imageaudio in ImagesAudio){
 			if(imageaudio.active && !imageaudio.used)
 			{
-				if(buttonIsActive<numberOfButtons)
+				if(columns<numberOfButtons)
 				{
-					float corner = btnWidth*buttonIsActive + btnDistanceLeft*buttonIsActive + btnDistanceLeft;
+					float corner = btnWidth*columns + btnDistanceLeft*columns + btnDistanceLeft;
 			
 					if(GUI.Button(new Rect(corner, btnDistanceTop, Screen.width*0.2f, Screen.width*0.2f), imageaudio.mytexture)) {
 						audio.Stop();
 						audio.clip=imageaudio.myaudioClip; 
 						audio.Play(); 
 					}
-					GUI.Button(new Rect(corner, btnDistanceTop + btnHeight, Screen.width*0.2f, Screen.height*0.1f), buttonIsActive.ToString());
+					GUI.Button(new Rect(corner, btnDistanceTop + btnHeight, Screen.width*0.2f, Screen.height*0.1f), columns.ToString());
 				}
-				buttonIsActive++; 
+				columns++; 
 			}
 		}
 		
