@@ -315,8 +315,8 @@ public class Quiz : MonoBehaviour {
 							}
 						}
 					}
-					string bestCreator = item.myimageCreator + "\n" + item.myaudioCreator;
-					GUI.Label(new Rect(btnWidth*columns + btnDistanceLeft*columns + btnDistanceLeft, btnDistanceTop+btnHeight, Screen.width*0.2f, Screen.height*0.1f), bestCreator, theLabel);
+					string creators = item.myimageCreator + "\n" + item.myaudioCreator;
+					GUI.Label(new Rect(btnWidth*columns + btnDistanceLeft*columns + btnDistanceLeft, btnDistanceTop+btnHeight, Screen.width*0.2f, Screen.height*0.1f), creators, theLabel);
 					columns++;
 				}
 			}

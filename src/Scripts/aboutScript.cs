@@ -43,8 +43,8 @@ public class aboutScript : MonoBehaviour {
 		theLabel.fontSize = 25;
 		theLabel.normal.textColor = Color.blue;
 		
-		string bestCreator = "Designed & Developed by\nJohn Sample\nEmail: contact@example.example\n\nLaboratory teaching personnel\nDepartment of Example Studies\nSchool of Example Sciences\nExample University\nExample City, Example Country\n";
-			GUI.Label(new Rect(Screen.width/2 - Screen.width*0.35f/2, Screen.height*0.2f, Screen.width*0.5f, Screen.width*0.3f), bestCreator, theLabel);
+		string credits = "Designed & Developed by\nJohn Sample\nEmail: contact@example.example\n\nLaboratory teaching personnel\nDepartment of Example Studies\nSchool of Example Sciences\nExample University\nExample City, Example Country\n";
+			GUI.Label(new Rect(Screen.width/2 - Screen.width*0.35f/2, Screen.height*0.2f, Screen.width*0.5f, Screen.width*0.3f), credits, theLabel);
 			
 			if (GUI.Button(new Rect(Screen.width-Screen.width*btnWidth1 - Screen.width*0.02f, Screen.height-Screen.height*btnHeight1*2, Screen.width*btnWidth1 , Screen.height*btnHeight1), "Menu", customButton)) {
 				Application.LoadLevel(0);
