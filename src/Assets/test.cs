@@ -147,8 +147,7 @@ public class test : MonoBehaviour {
 				AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
 
 				
-				Question question1 = new Question(texture1, audioClip1, i, imageNameCreator[i-1], audioNameCreator[i-1]);
-				ImagesAudio.Add(question1);
+				ImagesAudio.Add(new Question(texture1, audioClip1, i, imageNameCreator[i-1], audioNameCreator[i-1]));
 			}
 		}
 		

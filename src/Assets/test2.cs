@@ -93,8 +93,7 @@ public class test2 : MonoBehaviour {
 				AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
 
 				
-				Question question1 = new Question(texture1, audioClip1, i);
-				ImagesAudio.Add(question1);
+				ImagesAudio.Add(new Question(texture1, audioClip1, i));
 			}
 		}
 		

@@ -206,8 +206,7 @@ public class Quiz : MonoBehaviour {
 					Texture texture1 = Resources.Load("pictures/image"+i) as Texture;
 					AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
 
-					Question question1 = new Question(texture1, audioClip1, i, imageNameCreator[i-1], audioNameCreator[i-1]);
-					ImagesAudio.Add(question1);
+					ImagesAudio.Add(new Question(texture1, audioClip1, i, imageNameCreator[i-1], audioNameCreator[i-1]));
 				}
 			}
 

@@ -73,8 +73,7 @@ public class attributions : MonoBehaviour {
 					Texture texture1 = Resources.Load("pictures/image"+i) as Texture;
 					AudioClip audioClip1 = Resources.Load("sounds/sound"+i) as AudioClip;
 					
-					Question question1 = new Question(texture1, audioClip1, i, lines[4*i-4], lines[4*i-3], lines[4*i-2], lines[4*i-1]);
-					ImagesAudio.Add(question1);
+					ImagesAudio.Add(new Question(texture1, audioClip1, i, lines[4*i-4], lines[4*i-3], lines[4*i-2], lines[4*i-1]));
 				}
 			}
 			
